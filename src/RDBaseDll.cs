@@ -11,8 +11,6 @@ namespace AlraTro
     /// </summary>
     public class RDBaseDll : MonoBehaviour
     {
-        // Methods
-
         public void printe(object o)
         {
             printes(o);
