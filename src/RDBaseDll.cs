@@ -67,10 +67,8 @@ namespace AlraTro
         {
             // GetFrame(1) is the immediate caller of this method; if the call is inlined or
             // wrapped by another helper, the reported name shifts to a different frame.
-            StackFrame _StackFrame = new StackTrace().GetFrame(1);
-            MethodBase _MethodBase = _StackFrame.GetMethod();
-            var type = _MethodBase.DeclaringType;
-            printes(string.Format("{0}.{1}() -> {2}", type.Name, _MethodBase.Name, o));
+            MethodBase caller = new StackTrace().GetFrame(1).GetMethod();
+            printes(string.Format("{0}.{1}() -> {2}", caller.DeclaringType.Name, caller.Name, o));
         }
     }
 }

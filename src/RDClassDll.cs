@@ -65,10 +65,8 @@ namespace AlraTro
         {
             // Frame 1 is the direct caller; inlining or an extra wrapper changes which method name
             // appears.
-            StackFrame _StackFrame = new StackTrace().GetFrame(1);
-            MethodBase _MethodBase = _StackFrame.GetMethod();
-            var type = _MethodBase.DeclaringType;
-            printes(string.Format("{0}.{1}() -> {2}", type.Name, _MethodBase.Name, o));
+            MethodBase caller = new StackTrace().GetFrame(1).GetMethod();
+            printes(string.Format("{0}.{1}() -> {2}", caller.DeclaringType.Name, caller.Name, o));
         }
     }
 }
